@@ -23,20 +23,7 @@ namespace DraroVia
         /// <param name="sqlType">数据库类型</param>
 		public Mapping(EnumData.SqlType sqlType)
 		{
-			_sqlType=sqlType;
-			switch(_sqlType)
-			{
-				case EnumData.SqlType.SqlServer:
-					myMapping=new DraroVia.SqlServer.SqlMapping();
-					break;
-				case EnumData.SqlType.Oracle:
-					myMapping=new DraroVia.Oracle.OraMapping();
-					break;
-				default:
-					//默认为SqlServer
-					myMapping=new DraroVia.SqlServer.SqlMapping();
-					break;
-			}
+			this.sqlType=sqlType;
 		}
         /// <summary>
         /// 数据库类型
@@ -44,7 +31,23 @@ namespace DraroVia
 		public EnumData.SqlType sqlType
 		{
 			get{return _sqlType;}
-			set{_sqlType=value;}
+			set
+			{
+				_sqlType=value;
+				switch(_sqlType)
+				{
+					case EnumData.SqlType.SqlServer:
+						myMapping=new DraroVia.SqlServer.SqlMapping();
+						break;
+					case EnumData.SqlType.Oracle:
+						myMapping=new DraroVia.Oracle.OraMapping();
+						break;
+					default:
+						//默认为SqlServer
+						myMapping=new DraroVia.SqlServer.SqlMapping();
+						break;
+				}
+			}
 		}
 		#region "产生Insert语句"
 		/// <summary>
