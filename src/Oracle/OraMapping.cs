@@ -5,6 +5,7 @@ namespace DraroVia.Oracle
 	using System.Collections;
 	using System.Data;
 	using System.Data.OracleClient;
+	using System.Globalization;
 	/// <summary>
 	/// OraMapping 的摘要说明。
 	/// </summary>
@@ -16,6 +17,13 @@ namespace DraroVia.Oracle
 
 		private static object EscapeLiteral(object value)
 		{
+			//布尔写作 1/0，二进制写作带引号的十六进制文本，数字按固定区域书写，字符串中的单引号加倍
+			if (value is bool)
+				return (bool)value ? "1" : "0";
+			if (value is byte[])
+				return "'" + BitConverter.ToString((byte[])value).Replace("-", "") + "'";
+			if (value is IFormattable && !(value is DateTime))
+				return ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture);
 			string text = value as string;
 			return text == null ? value : text.Replace("'", "''");
 		}
@@ -78,7 +86,7 @@ namespace DraroVia.Oracle
 				{
 					case DbType.AnsiString :		//非Unicode的可变长度字符数据。
 						if (propValue==null)
-							objSB.AddWhereItem(propDBFiled,"NULL");
+							objSB.AddWhereItem(propDBFiled,propValue);
 						else
 							objSB.AddWhereItem(propDBFiled,"'"+propValue+"'");
 						break;
@@ -120,7 +128,7 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.String :			//Unicode 字符串。
 						if (propValue==null)
-							objSB.AddWhereItem(propDBFiled,"NULL");
+							objSB.AddWhereItem(propDBFiled,propValue);
 						else
 							objSB.AddWhereItem(propDBFiled,"'"+propValue+"'");
 						break;
@@ -138,7 +146,7 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.StringFixedLength :	//Unicode 字符的固定长度的区域。
 						if (propValue==null)
-							objSB.AddWhereItem(propDBFiled,"NULL");
+							objSB.AddWhereItem(propDBFiled,propValue);
 						else
 							objSB.AddWhereItem(propDBFiled,"'"+propValue+"'");
 						break;
@@ -260,7 +268,7 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.Decimal :			//0 到 +/-79,228,162,514,264,337,593,543,950,335 范围内的值表示为 +/-7.9228162514264337593543950335E+28 精确小数。在 1.0 版中不支持此数据类型。
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter (":"+propDBFiled,OracleType.Double);
+						tmpPara = new OracleParameter (":"+propDBFiled,OracleType.Number);
 						tmpPara.Value = propValue;
 						Paras.Add (tmpPara);
 						break;
@@ -272,7 +280,7 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.Guid :				//全局唯一标识符 (GUID)。				
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter (":"+propDBFiled,OracleType.DateTime);
+						tmpPara = new OracleParameter (":"+propDBFiled,OracleType.VarChar);
 						tmpPara.Value = propValue;
 						Paras.Add (tmpPara);
 						break;
@@ -290,7 +298,7 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.Int64 :				//64 位有符号整数。范围从 –9,223,372,036,854,775,808 到 9,223,372,036,854,775,807。
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter (":"+propDBFiled,OracleType.Int32);
+						tmpPara = new OracleParameter (":"+propDBFiled,OracleType.Number);
 						tmpPara.Value = propValue;
 						Paras.Add (tmpPara);
 						break;
@@ -309,19 +317,19 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.UInt16 :			//16 位无符号整数。范围可达 0 至 65,535。在 1.0 版中不支持此数据类型。
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter (":"+propDBFiled,OracleType.Int16);
+						tmpPara = new OracleParameter (":"+propDBFiled,OracleType.UInt16);
 						tmpPara.Value = propValue;
 						Paras.Add (tmpPara);
 						break;
 					case DbType.UInt32 :			//32 位无符号整数。范围可达 0 至 4,294,967,295。在 1.0 版中不支持此数据类型。
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter (":"+propDBFiled,OracleType.Int32);
+						tmpPara = new OracleParameter (":"+propDBFiled,OracleType.UInt32);
 						tmpPara.Value = propValue;
 						Paras.Add (tmpPara);
 						break;
 					case DbType.UInt64 :			//64 位无符号整数。范围可达 0 到 18,446,744,073,709,551,615。在 1.0 版中不支持此数据类型。
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 						tmpPara.Value = propValue;
 						Paras.Add (tmpPara);
 						break;
@@ -437,7 +445,7 @@ namespace DraroVia.Oracle
 						objSB.AddItem(propDBFiled,propValue);
 						break;
 					case DbType.Guid :				//全局唯一标识符 (GUID)。				
-						objSB.AddItem(propDBFiled,propValue);
+						objSB.AddItem(propDBFiled,"'"+propValue+"'");
 						break;
 					case DbType.Int16 :				//16 位有符号整数。其有效值范围为 -32,768 到 32,767。
 						objSB.AddItem(propDBFiled,propValue);
@@ -472,6 +480,7 @@ namespace DraroVia.Oracle
 					case DbType.VarNumeric :		//非 Unicode 格式的可变长度的数字值。
 						objSB.AddItem(propDBFiled,propValue);
 						break;
+					case DbType.AnsiStringFixedLength :
 					case DbType.StringFixedLength :	//Unicode 字符的固定长度的区域。
 						if (propValue==null)
 							objSB.AddItem(propDBFiled,"NULL");
@@ -593,7 +602,7 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.Decimal :			//0 到 +/-79,228,162,514,264,337,593,543,950,335 范围内的值表示为 +/-7.9228162514264337593543950335E+28 精确小数。在 1.0 版中不支持此数据类型。
 						objSB.AddItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Double);
+						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 						tmpPara.Value = propValue;
 						Paras.Add (tmpPara);
 						break;
@@ -648,13 +657,13 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.UInt32 :			//32 位无符号整数。范围可达 0 至 4,294,967,295。在 1.0 版中不支持此数据类型。
 						objSB.AddItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.UInt32);
 						tmpPara.Value = propValue;
 						Paras.Add(tmpPara);
 						break;
 					case DbType.UInt64 :			//64 位无符号整数。范围可达 0 到 18,446,744,073,709,551,615。在 1.0 版中不支持此数据类型。
 						objSB.AddItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.UInt32);
+						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 						tmpPara.Value = propValue;
 						Paras.Add(tmpPara);
 						break;
@@ -742,7 +751,7 @@ namespace DraroVia.Oracle
 				{
 					case DbType.AnsiString :		//非Unicode的可变长度字符数据。
 						if (propValue==null)
-							objSB.AddWhereItem(propDBFiled,"NULL");
+							objSB.AddWhereItem(propDBFiled,propValue);
 						else
 							objSB.AddWhereItem(propDBFiled,"'"+propValue+"'");
 						break;
@@ -784,13 +793,13 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.Object :			//特殊，未定义什么功能
 						if (propValue==null)
-							objSB.AddWhereItem(propDBFiled,"NULL");
+							objSB.AddWhereItem(propDBFiled,propValue);
 						else
 							objSB.AddWhereItem(propDBFiled,"'"+propValue+"'");
 						break;
 					case DbType.String :			//Unicode 字符串。
 						if (propValue==null)
-							objSB.AddWhereItem(propDBFiled,"NULL");
+							objSB.AddWhereItem(propDBFiled,propValue);
 						else
 							objSB.AddWhereItem(propDBFiled,"'"+propValue+"'");
 						break;
@@ -808,7 +817,7 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.StringFixedLength :	//Unicode 字符的固定长度的区域。
 						if (propValue==null)
-							objSB.AddWhereItem(propDBFiled,"NULL");
+							objSB.AddWhereItem(propDBFiled,propValue);
 						else
 							objSB.AddWhereItem(propDBFiled,"'"+propValue+"'");
 						break;
@@ -928,7 +937,7 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.Decimal :			//0 到 +/-79,228,162,514,264,337,593,543,950,335 范围内的值表示为 +/-7.9228162514264337593543950335E+28 精确小数。在 1.0 版中不支持此数据类型。
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Double);
+						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 						tmpPara.Value = propValue;
 						Paras.Add(tmpPara);
 						break;
@@ -940,7 +949,7 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.Guid :				//全局唯一标识符 (GUID)。				
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.DateTime);
+						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.VarChar);
 						tmpPara.Value = propValue;
 						Paras.Add(tmpPara);
 						break;
@@ -958,7 +967,7 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.Int64 :				//64 位有符号整数。范围从 –9,223,372,036,854,775,808 到 9,223,372,036,854,775,807。
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 						tmpPara.Value = propValue;
 						Paras.Add(tmpPara);
 						break;			
@@ -977,19 +986,19 @@ namespace DraroVia.Oracle
 						break;
 					case DbType.UInt16 :			//16 位无符号整数。范围可达 0 至 65,535。在 1.0 版中不支持此数据类型。
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int16);
+						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.UInt16);
 						tmpPara.Value = propValue;
 						Paras.Add(tmpPara);
 						break;
 					case DbType.UInt32 :			//32 位无符号整数。范围可达 0 至 4,294,967,295。在 1.0 版中不支持此数据类型。
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.UInt32);
 						tmpPara.Value = propValue;
 						Paras.Add(tmpPara);
 						break;
 					case DbType.UInt64 :			//64 位无符号整数。范围可达 0 到 18,446,744,073,709,551,615。在 1.0 版中不支持此数据类型。
 						objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+						tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 						tmpPara.Value = propValue;
 						Paras.Add(tmpPara);
 						break;
@@ -1115,7 +1124,7 @@ namespace DraroVia.Oracle
 							objSB.AddItem(propDBFiled,propValue);
 							break;
 						case DbType.Guid:
-							objSB.AddItem(propDBFiled,propValue);
+							objSB.AddItem(propDBFiled,"'"+propValue+"'");
 							break;
 						case DbType.Int16:
 							objSB.AddItem(propDBFiled,propValue);
@@ -1126,6 +1135,7 @@ namespace DraroVia.Oracle
 						case DbType.Int64:
 							objSB.AddItem(propDBFiled,propValue);
 							break;
+						case DbType.Object:
 						case DbType.String:
 							if (propValue==null)
 								objSB.AddItem(propDBFiled,"NULL");
@@ -1144,6 +1154,7 @@ namespace DraroVia.Oracle
 						case DbType.VarNumeric:
 							objSB.AddItem(propDBFiled,propValue);
 							break;
+						case DbType.AnsiStringFixedLength:
 						case DbType.StringFixedLength:
 							if (propValue==null)
 								objSB.AddItem(propDBFiled,"NULL");
@@ -1361,7 +1372,7 @@ namespace DraroVia.Oracle
 							break;
 						case DbType.Decimal:
 							objSB.AddItem(propDBFiled,":"+propDBFiled);
-							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Double);
+							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 							tmpPara.Value = propValue;
 							Paras.Add(tmpPara);
 							break;
@@ -1391,7 +1402,7 @@ namespace DraroVia.Oracle
 							break;
 						case DbType.Int64:
 							objSB.AddItem(propDBFiled,":"+propDBFiled);
-							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 							tmpPara.Value = propValue;
 							Paras.Add(tmpPara);
 							break;
@@ -1416,13 +1427,13 @@ namespace DraroVia.Oracle
 							break;
 						case DbType.UInt32:							
 							objSB.AddItem(propDBFiled,":"+propDBFiled);
-							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.UInt32);
 							tmpPara.Value = propValue;
 							Paras.Add(tmpPara);
 							break;
 						case DbType.UInt64:
 							objSB.AddItem(propDBFiled,":"+propDBFiled);
-							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 							tmpPara.Value = propValue;
 							Paras.Add(tmpPara);
 							break;
@@ -1505,7 +1516,7 @@ namespace DraroVia.Oracle
 							break;
 						case DbType.Decimal:
 							objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Double);
+							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 							tmpPara.Value = propValue;
 							Paras.Add(tmpPara);
 							break;
@@ -1535,7 +1546,7 @@ namespace DraroVia.Oracle
 							break;
 						case DbType.Int64:
 							objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 							tmpPara.Value = propValue;
 							Paras.Add(tmpPara);
 							break;
@@ -1554,19 +1565,19 @@ namespace DraroVia.Oracle
 							break;
 						case DbType.UInt16:
 							objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int16);
+							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.UInt16);
 							tmpPara.Value = propValue;
 							Paras.Add(tmpPara);
 							break;
 						case DbType.UInt32:
 							objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.UInt32);
 							tmpPara.Value = propValue;
 							Paras.Add(tmpPara);
 							break;
 						case DbType.UInt64:
 							objSB.AddWhereItem(propDBFiled,":"+propDBFiled);
-							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Int32);
+							tmpPara = new OracleParameter(":"+propDBFiled,OracleType.Number);
 							tmpPara.Value = propValue;
 							Paras.Add(tmpPara);
 							break;

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Reflection;
 using System.Data.SqlClient;
 using System.Data;
+using System.Globalization;
 namespace DraroVia.SqlServer
 {
 	/// <summary>
@@ -20,20 +21,33 @@ namespace DraroVia.SqlServer
 		{
 			// Doubling every single quote keeps the value inside one SQL string literal: O'Brien
 			// becomes 'O''Brien'. Convert.ToString gives an empty string for null, so a null value
-			// comes out as two quotes with nothing between them.
+			// comes out as two quotes with nothing between them. A DateTime is written in ISO 8601,
+			// which the server reads the same whatever its language or date format.
+			if(value is DateTime)
+			{
+				value=((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.fff",CultureInfo.InvariantCulture);
+			}
 			return "'"+Convert.ToString(value).Replace("'","''")+"'";
 		}
 
 		private static object LiteralValue(object value)
 		{
-			// Only strings are quoted and escaped. Numbers, booleans and byte arrays are handed to
-			// the builder as objects, and null stays null, so how they appear in the text is up to
-			// the builder.
+			// Only strings are quoted and escaped. A boolean is written as 1 or 0, a byte array as a
+			// 0x hex literal and a number in the invariant culture, so a decimal point stays a
+			// point. Null stays null, so the builder decides how it appears in the text.
 			if(value is string)
 			{
 				return QuoteValue(value);
 			}
-			return value;
+			if(value is bool)
+			{
+				return (bool)value?"1":"0";
+			}
+			if(value is byte[])
+			{
+				return "0x"+BitConverter.ToString((byte[])value).Replace("-","");
+			}
+			return value==null?null:Convert.ToString(value,CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -81,11 +95,11 @@ namespace DraroVia.SqlServer
 						case DbType.String:
 						case DbType.AnsiStringFixedLength:
 						case DbType.StringFixedLength:
-							// A null string value is written as the bare word NULL rather than as
-							// a quoted literal.
+							// A null string value is handed to the builder as null, which writes
+							// IS NULL.
 							if(Num==null)
 							{
-								objSB.AddWhereItem(YourProName,"NULL");
+								objSB.AddWhereItem(YourProName,Num);
 							}
 							else
 							{
@@ -111,9 +125,7 @@ namespace DraroVia.SqlServer
 							break;
 						case DbType.Date:
 						case DbType.DateTime:
-							// Convert.ToString formats a DateTime with the current thread culture,
-							// so the quoted literal's format, and whether the server can read it,
-							// depends on that culture.
+							// QuoteValue writes a DateTime in ISO 8601, whatever the culture.
 							objSB.AddWhereItem(YourProName,QuoteValue(Num));
 							break;
 						default:
@@ -267,13 +279,13 @@ namespace DraroVia.SqlServer
 							break;
 						case DbType.UInt16:
 							objSB.AddWhereItem(YourProName,"@"+YourProName);
-							para = new SqlParameter("@"+YourProName, SqlDbType.SmallInt);
+							para = new SqlParameter("@"+YourProName, SqlDbType.Int);
 							para.Value = Num;
 							paras.Add(para);
 							break;
 						case DbType.UInt32:
 							objSB.AddWhereItem(YourProName,"@"+YourProName);
-							para = new SqlParameter("@"+YourProName, SqlDbType.Int);
+							para = new SqlParameter("@"+YourProName, SqlDbType.BigInt);
 							para.Value = Num;
 							paras.Add(para);
 							break;
@@ -385,10 +397,10 @@ namespace DraroVia.SqlServer
 							break;
 						default:
 							// This covers Guid, Object-like and any other unlisted types. A null
-							// value is handed to the builder as null rather than as the word NULL.
+							// value is written as the word NULL.
 							if(Num==null)
 							{
-								objSB.AddItem(YourProName,Num);
+								objSB.AddItem(YourProName,"NULL");
 							}
 							else
 							{
@@ -537,7 +549,7 @@ namespace DraroVia.SqlServer
 							break;
 						case DbType.UInt32:
 							objSB.AddItem(YourProName,"@"+YourProName);
-							para = new SqlParameter("@"+YourProName, SqlDbType.Int);
+							para = new SqlParameter("@"+YourProName, SqlDbType.BigInt);
 							para.Value = Num;
 							paras.Add(para);
 							break;
@@ -581,7 +593,7 @@ namespace DraroVia.SqlServer
 		/// <summary>
 		/// Builds a SELECT with the filter values written into the text, taking the conditions from
 		/// IsWhere only. DbType.Object is grouped with the strings here, so a null Object value
-		/// becomes NULL.
+		/// becomes IS NULL.
 		/// </summary>
 		public void SelectSQL(object obj, out string targetSql)
 		{
@@ -617,7 +629,7 @@ namespace DraroVia.SqlServer
 						case DbType.StringFixedLength:
 							if(Num==null)
 							{
-								objSB.AddWhereItem(YourProName,"NULL");
+								objSB.AddWhereItem(YourProName,Num);
 							}
 							else
 							{
@@ -780,13 +792,13 @@ namespace DraroVia.SqlServer
 							break;
 						case DbType.UInt16:
 							objSB.AddWhereItem(YourProName,"@"+YourProName);
-							para = new SqlParameter("@"+YourProName, SqlDbType.SmallInt);
+							para = new SqlParameter("@"+YourProName, SqlDbType.Int);
 							para.Value = Num;
 							paras.Add(para);
 							break;
 						case DbType.UInt32:
 							objSB.AddWhereItem(YourProName,"@"+YourProName);
-							para = new SqlParameter("@"+YourProName, SqlDbType.Int);
+							para = new SqlParameter("@"+YourProName, SqlDbType.BigInt);
 							para.Value = Num;
 							paras.Add(para);
 							break;
@@ -892,7 +904,7 @@ namespace DraroVia.SqlServer
 						default:
 							if(Num==null)
 							{
-								objSB.AddItem(YourProName,Num);
+								objSB.AddItem(YourProName,"NULL");
 							}
 							else
 							{
@@ -1085,7 +1097,7 @@ namespace DraroVia.SqlServer
 							break;
 						case DbType.UInt32:
 							objSB.AddItem(YourProName,"@"+YourProName);
-							para = new SqlParameter("@"+YourProName, SqlDbType.Int);
+							para = new SqlParameter("@"+YourProName, SqlDbType.BigInt);
 							para.Value = Num;
 							paras.Add(para);
 							break;
@@ -1227,13 +1239,13 @@ namespace DraroVia.SqlServer
 							break;
 						case DbType.UInt16:
 							objSB.AddWhereItem(YourProName,"@"+YourProName);
-							para = new SqlParameter("@"+YourProName, SqlDbType.SmallInt);
+							para = new SqlParameter("@"+YourProName, SqlDbType.Int);
 							para.Value = Num;
 							paras.Add(para);
 							break;
 						case DbType.UInt32:
 							objSB.AddWhereItem(YourProName,"@"+YourProName);
-							para = new SqlParameter("@"+YourProName, SqlDbType.Int);
+							para = new SqlParameter("@"+YourProName, SqlDbType.BigInt);
 							para.Value = Num;
 							paras.Add(para);
 							break;

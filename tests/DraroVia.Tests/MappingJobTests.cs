@@ -28,7 +28,7 @@ namespace DraroVia.Tests
 
 		public MappingJobTests()
 		{
-			//文本中的日期随当前区域而变
+			//Oracle 文本中的日期随当前区域而变
 			CultureInfo.CurrentCulture=CultureInfo.InvariantCulture;
 		}
 
@@ -51,12 +51,12 @@ namespace DraroVia.Tests
 		}
 
 		[Theory]
-		[InlineData(EnumData.SqlType.SqlServer)]
-		[InlineData(EnumData.SqlType.Oracle)]
-		public void InsertWritesValues(EnumData.SqlType db)
+		[InlineData(EnumData.SqlType.SqlServer,"2026-12-14T10:30:00.000")]
+		[InlineData(EnumData.SqlType.Oracle,"12/14/2026 10:30:00")]
+		public void InsertWritesValues(EnumData.SqlType db,string bornText)
 		{
 			new Mapping(db).InsertSQL(Filled(),out sql);
-			Assert.Equal(" insert into [users](id,name,born) values(7,'Ann','12/14/2026 10:30:00')",sql);
+			Assert.Equal(" insert into [users](id,name,born) values(7,'Ann','"+bornText+"')",sql);
 		}
 
 		[Theory]

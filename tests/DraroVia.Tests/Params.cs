@@ -17,6 +17,19 @@ namespace DraroVia.Tests
 			return sqlPara!=null ? sqlPara.SqlDbType.ToString() : ((OracleParameter)para).OracleType.ToString();
 		}
 
+		/// <summary>
+		/// 各参数的类型名，以空格分隔
+		/// </summary>
+		public static string Types(ArrayList paras)
+		{
+			string types="";
+			foreach(object para in paras)
+			{
+				types+=" "+TypeOf(para);
+			}
+			return types.Trim();
+		}
+
 		/// <param name="expected">每个参数依次为名称、类型名、值</param>
 		public static void Equal(ArrayList actual,params object[] expected)
 		{

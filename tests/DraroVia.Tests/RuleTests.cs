@@ -72,6 +72,11 @@ namespace DraroVia.Tests
 			Assert.Equal(" insert into [notes](body) values(NULL)",sql);
 			mapping.InsertSQL(note,out sql,out paras);
 			Assert.Equal(DBNull.Value,((IDataParameter)paras[0]).Value);
+			note.Body.IsWhere=true;
+			mapping.SelectSQL(note,out sql);
+			Assert.Equal("SELECT * FROM [notes]  Where 1=1  and body IS NULL",sql);
+			mapping.DeleteSQL(note,out sql);
+			Assert.Equal("DELETE FROM [notes]  Where 1=1  and body IS NULL",sql);
 		}
 
 		[Theory]
