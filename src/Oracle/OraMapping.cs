@@ -44,9 +44,6 @@ namespace DraroVia.Oracle
 			objSB = new SqlBulderOra(targetName);
 
 			#region 相关变量定义
-			//参数属性项名称信息
-			PropertyInfo propInfo;
-			string PropName;
 			//参数属性项类型信息
 			Type propType;
 			bool propFlag;
@@ -58,11 +55,9 @@ namespace DraroVia.Oracle
 			#endregion
 
 			//逐个属性项引用处理
-			foreach( PropertyInfo tempPropInfo in tempType.GetProperties() )
+			foreach( PropertyInfo propInfo in tempType.GetProperties() )
 			{
 				//获取属性信息
-				propInfo = tempPropInfo;
-				PropName = propInfo.Name;
 				propType = propInfo.PropertyType;
 				propFlag = (bool)propType.GetProperty("Flag").GetValue(propInfo.GetValue(obj,null),null);
 				propIsWhere = (bool)propType.GetProperty("IsWhere").GetValue(propInfo.GetValue(obj,null),null);
@@ -179,9 +174,6 @@ namespace DraroVia.Oracle
 			objSB = new SqlBulderOra(targetName);
 
 			#region 相关变量定义
-			//参数属性项名称信息
-			PropertyInfo propInfo;
-			string PropName;
 			
 			//参数属性项类型信息
 			Type propType;
@@ -195,11 +187,9 @@ namespace DraroVia.Oracle
 			#endregion
 
 			//逐个属性项引用处理
-			foreach( PropertyInfo tempPropInfo in tempType.GetProperties() )
+			foreach( PropertyInfo propInfo in tempType.GetProperties() )
 			{
 				//获取属性信息
-				propInfo = tempPropInfo;
-				PropName = propInfo.Name;
 				propType = propInfo.PropertyType;
 				propFlag = (bool)propType.GetProperty("Flag").GetValue(propInfo.GetValue(obj,null),null);
 				propIsWhere = (bool)propType.GetProperty("IsWhere").GetValue(propInfo.GetValue(obj,null),null);
@@ -377,9 +367,6 @@ namespace DraroVia.Oracle
 			objSB = new SqlBulderOra(targetName);
 
 			#region 相关变量定义
-			//参数属性项名称信息
-			PropertyInfo propInfo;
-			string PropName;
 			//参数属性项类型信息
 			Type propType;
 			bool propFlag;
@@ -389,11 +376,9 @@ namespace DraroVia.Oracle
 			#endregion
 
 			//逐个属性项引用处理
-			foreach( PropertyInfo tempPropInfo in tempType.GetProperties() )
+			foreach( PropertyInfo propInfo in tempType.GetProperties() )
 			{
 				//获取属性信息
-				propInfo = tempPropInfo;
-				PropName = propInfo.Name;
 				propType = propInfo.PropertyType;
 				propFlag = (bool)propType.GetProperty("Flag").GetValue(propInfo.GetValue(obj,null),null);
 				propAttributes = (PropertyAttribute[])propInfo.GetCustomAttributes(Type.GetType("DraroVia.PropertyAttribute"),false);
@@ -516,9 +501,6 @@ namespace DraroVia.Oracle
 			objSB = new SqlBulderOra(targetName);
 
 			#region 相关变量定义
-			//参数属性项名称信息
-			PropertyInfo propInfo;
-			string PropName;
 			//参数属性项类型信息
 			Type propType;
 			bool propFlag;
@@ -530,11 +512,9 @@ namespace DraroVia.Oracle
 			#endregion
 
 			//逐个属性项引用处理
-			foreach( PropertyInfo tempPropInfo in tempType.GetProperties() )
+			foreach( PropertyInfo propInfo in tempType.GetProperties() )
 			{
 				//获取属性信息
-				propInfo = tempPropInfo;
-				PropName = propInfo.Name;
 				propType = propInfo.PropertyType;
 				propFlag = (bool)propType.GetProperty("Flag").GetValue(propInfo.GetValue(obj,null),null);
 				propAttributes = (PropertyAttribute[])propInfo.GetCustomAttributes(Type.GetType("DraroVia.PropertyAttribute"),false);
@@ -709,9 +689,6 @@ namespace DraroVia.Oracle
 			objSB = new SqlBulderOra(targetName);
 
 			#region 相关变量定义
-			//参数属性项名称信息
-			PropertyInfo propInfo;
-			string PropName;
 			//参数属性项类型信息
 			Type propType;
 			bool propFlag;
@@ -723,11 +700,9 @@ namespace DraroVia.Oracle
 			#endregion
 
 			//逐个属性项引用处理
-			foreach( PropertyInfo tempPropInfo in tempType.GetProperties() )
+			foreach( PropertyInfo propInfo in tempType.GetProperties() )
 			{
 				//获取属性信息
-				propInfo = tempPropInfo;
-				PropName = propInfo.Name;
 				propType = propInfo.PropertyType;
 				propFlag = (bool)propType.GetProperty("Flag").GetValue(propInfo.GetValue(obj,null),null);
 				propIsWhere = (bool)propType.GetProperty("IsWhere").GetValue(propInfo.GetValue(obj,null),null);
@@ -849,9 +824,6 @@ namespace DraroVia.Oracle
 			objSB = new SqlBulderOra(targetName);
 
 			#region 相关变量定义
-			//参数属性项名称信息
-			PropertyInfo propInfo;
-			string PropName;
 			//参数属性项类型信息
 			Type propType;
 			bool propFlag;
@@ -864,11 +836,9 @@ namespace DraroVia.Oracle
 			#endregion
 
 			//逐个属性项引用处理
-			foreach( PropertyInfo tempPropInfo in tempType.GetProperties() )
+			foreach( PropertyInfo propInfo in tempType.GetProperties() )
 			{
 				//获取属性信息
-				propInfo = tempPropInfo;
-				PropName = propInfo.Name;
 				propType = propInfo.PropertyType;
 				propFlag = (bool)propType.GetProperty("Flag").GetValue(propInfo.GetValue(obj,null),null);
 				propIsWhere = (bool)propType.GetProperty("IsWhere").GetValue(propInfo.GetValue(obj,null),null);
@@ -1045,9 +1015,6 @@ namespace DraroVia.Oracle
 			objSB = new SqlBulderOra(targetName);
 
 			#region 相关变量定义
-			//参数属性项名称信息
-			PropertyInfo propInfo;
-			string PropName;
 			//参数属性项类型信息
 			Type propType;
 			bool propFlag;
@@ -1059,11 +1026,9 @@ namespace DraroVia.Oracle
 			#endregion
 
 			//逐个属性项引用处理
-			foreach( PropertyInfo tempPropInfo in tempType.GetProperties() )
+			foreach( PropertyInfo propInfo in tempType.GetProperties() )
 			{
 				//获取属性信息
-				propInfo = tempPropInfo;
-				PropName = propInfo.Name;
 				propType = propInfo.PropertyType;
 				propFlag = (bool)propType.GetProperty("Flag").GetValue(propInfo.GetValue(obj,null),null);
 				propIsWhere = (bool)propType.GetProperty("IsWhere").GetValue(propInfo.GetValue(obj,null),null);
@@ -1275,9 +1240,6 @@ namespace DraroVia.Oracle
 			objSB = new SqlBulderOra(targetName);
 
 			#region 相关变量定义
-			//参数属性项名称信息
-			PropertyInfo propInfo;
-			string PropName;
 			//参数属性项类型信息
 			Type propType;
 			bool propFlag;
@@ -1290,11 +1252,9 @@ namespace DraroVia.Oracle
 			#endregion
 
 			//逐个属性项引用处理
-			foreach( PropertyInfo tempPropInfo in tempType.GetProperties() )
+			foreach( PropertyInfo propInfo in tempType.GetProperties() )
 			{
 				//获取属性信息
-				propInfo = tempPropInfo;
-				PropName = propInfo.Name;
 				propType = propInfo.PropertyType;
 				propFlag = (bool)propType.GetProperty("Flag").GetValue(propInfo.GetValue(obj,null),null);
 				propIsWhere = (bool)propType.GetProperty("IsWhere").GetValue(propInfo.GetValue(obj,null),null);

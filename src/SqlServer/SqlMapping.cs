@@ -72,7 +72,6 @@ namespace DraroVia.SqlServer
 			// returns properties in no guaranteed order, and the clauses follow that order.
 			foreach(PropertyInfo pro in properties)
 			{
-				string proName=pro.Name;
 				Type proType=pro.PropertyType;
 				bool flag = (bool)proType.GetProperty("Flag").GetValue(pro.GetValue(obj,null),null);
 				bool IsWhere=(bool)proType.GetProperty("IsWhere").GetValue(pro.GetValue(obj,null),null);
@@ -150,7 +149,6 @@ namespace DraroVia.SqlServer
 			PropertyInfo[] properties = objType.GetProperties();
 			foreach(PropertyInfo pro in properties)
 			{
-				string proName=pro.Name;
 				Type proType=pro.PropertyType;
 				bool flag = (bool)proType.GetProperty("Flag").GetValue(pro.GetValue(obj,null),null);
 				bool IsWhere=(bool)proType.GetProperty("IsWhere").GetValue(pro.GetValue(obj,null),null);
@@ -343,7 +341,6 @@ namespace DraroVia.SqlServer
 			PropertyInfo[] properties = objType.GetProperties();
 			foreach(PropertyInfo pro in properties)
 			{
-				string proName=pro.Name;
 				Type proType=pro.PropertyType;
 				bool flag = (bool)proType.GetProperty("Flag").GetValue(pro.GetValue(obj,null),null);
 				PropertyAttribute[] proAttribute=(PropertyAttribute[])pro.GetCustomAttributes(System.Type.GetType("DraroVia.PropertyAttribute"),false);
@@ -428,7 +425,6 @@ namespace DraroVia.SqlServer
 			PropertyInfo[] properties = objType.GetProperties();
 			foreach(PropertyInfo pro in properties)
 			{
-				string proName=pro.Name;
 				Type proType=pro.PropertyType;
 				bool flag = (bool)proType.GetProperty("Flag").GetValue(pro.GetValue(obj,null),null);
 				PropertyAttribute[] proAttribute=(PropertyAttribute[])pro.GetCustomAttributes(System.Type.GetType("DraroVia.PropertyAttribute"),false);
@@ -605,7 +601,6 @@ namespace DraroVia.SqlServer
 			PropertyInfo[] properties = objType.GetProperties();
 			foreach(PropertyInfo pro in properties)
 			{
-				string proName=pro.Name;
 				Type proType=pro.PropertyType;
 				bool flag = (bool)proType.GetProperty("Flag").GetValue(pro.GetValue(obj,null),null);
 				bool IsWhere=(bool)proType.GetProperty("IsWhere").GetValue(pro.GetValue(obj,null),null);
@@ -679,7 +674,6 @@ namespace DraroVia.SqlServer
 			PropertyInfo[] properties = objType.GetProperties();
 			foreach(PropertyInfo pro in properties)
 			{
-				string proName=pro.Name;
 				Type proType=pro.PropertyType;
 				bool flag = (bool)proType.GetProperty("Flag").GetValue(pro.GetValue(obj,null),null);
 				bool IsWhere=(bool)proType.GetProperty("IsWhere").GetValue(pro.GetValue(obj,null),null);
@@ -855,7 +849,6 @@ namespace DraroVia.SqlServer
 			PropertyInfo[] properties = objType.GetProperties();
 			foreach(PropertyInfo pro in properties)
 			{
-				string proName=pro.Name;
 				Type proType=pro.PropertyType;
 				bool flag = (bool)proType.GetProperty("Flag").GetValue(pro.GetValue(obj,null),null);
 				bool IsWhere=(bool)proType.GetProperty("IsWhere").GetValue(pro.GetValue(obj,null),null);
@@ -977,7 +970,6 @@ namespace DraroVia.SqlServer
 			PropertyInfo[] properties = objType.GetProperties();
 			foreach(PropertyInfo pro in properties)
 			{
-				string proName=pro.Name;
 				Type proType=pro.PropertyType;
 				bool flag = (bool)proType.GetProperty("Flag").GetValue(pro.GetValue(obj,null),null);
 				bool IsWhere=(bool)proType.GetProperty("IsWhere").GetValue(pro.GetValue(obj,null),null);
